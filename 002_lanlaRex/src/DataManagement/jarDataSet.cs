@@ -723,7 +723,7 @@ namespace lanlaRex.DataManagement
                 List<iJarCell> list = new List<iJarCell>();
                 if (_topMost != null)
                 {
-                    for (cellSet rt = _topMost; !rt.IsBottomMost; rt = rt.BottomCell)
+                    for (cellSet rt = _topMost; rt != null; rt = rt.BottomCell)
                     {
                         list.Add(rt);
                     }
@@ -779,7 +779,7 @@ namespace lanlaRex.DataManagement
                 List<object> list = new List<object>();
                 if (_topMost != null)
                 {
-                    for (cellSet rt = _topMost; !rt.IsBottomMost; rt = rt.BottomCell)
+                    for (cellSet rt = _topMost; rt != null; rt = rt.BottomCell)
                     {
                         // Convert.ChangeType throws FormatException or InvalidCastException for
                         // values that cannot convert, and OverflowException for values out of
@@ -872,7 +872,7 @@ namespace lanlaRex.DataManagement
                 List<iJarCell> list = new List<iJarCell>();
                 if (_leftMost != null)
                 {
-                    for (cellSet rt = _leftMost; !rt.IsRightMost; rt = rt.RightCell)
+                    for (cellSet rt = _leftMost; rt != null; rt = rt.RightCell)
                     {
                         list.Add(rt);
                     }
@@ -915,7 +915,7 @@ namespace lanlaRex.DataManagement
                 List<object> list = new List<object>();
                 if (_leftMost != null)
                 {
-                    for (cellSet rt = _leftMost; !rt.IsRightMost; rt = rt.RightCell)
+                    for (cellSet rt = _leftMost; rt != null; rt = rt.RightCell)
                     {
                         // Same conversion rules and exceptions as columnSet.ToArray, and the
                         // result is likewise an object[] of boxed values.

@@ -7,17 +7,7 @@ namespace lanlaRex.FileManagement {
 	/// tag.
 	/// </summary>
 	[ComVisible(true)]
-	public interface iJarTag {
-
-		string Name { get; set; }
-
-		string Value { get; set; }
-
-		int Count { get; }
-
-		string[] Values { get; set; }
-
-		string this[int index] { get; set; }
+	public partial interface iJarTag {
 
 		string Get_Name();
 

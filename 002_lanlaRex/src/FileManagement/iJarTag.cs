@@ -4,7 +4,7 @@ namespace lanlaRex.FileManagement
     /// Represents an ICD (Interface Control Document) tag object containing a 
     /// name and an array of one or more values.
     /// </summary>
-    internal interface iJarTag
+    public partial interface iJarTag
     {
         /// <summary>
         /// Returns or sets the name text of this ICD Tag object.
