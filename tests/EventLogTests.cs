@@ -77,6 +77,27 @@ namespace lanlaRex.Tests
             Assert.Empty(log.Get_Entries());
         }
 
+        [Fact]
+        public void StaticWrites_RegisterTheProductSourceUnderAMissingCompanyLog()
+        {
+            Assert.False(jarEventLog.Exists());
+
+            jarEventLog.WriteEntry("any source", "static", EventLogEntryType.Error);
+
+            jarEventLog log = new jarEventLog();
+            Assert.True(jarEventLog.Exists());
+            Assert.True(jarEventLog.SourceExists());
+            Assert.Equal(log.Log, jarEventLog.LogNameFromSourceName());
+            Assert.Contains(jarEventLog.GetEventLogs(), other => other.Log == log.Log);
+            Assert.Equal(new string[] { "static" }, Messages(log.Get_Entries(EventLogEntryType.Error)));
+
+            jarEventLog.DeleteEventSource();
+            Assert.False(jarEventLog.SourceExists());
+            Assert.True(jarEventLog.Exists());
+            jarEventLog.Delete();
+            Assert.False(jarEventLog.Exists());
+        }
+
         private static string[] Messages(jarEventEntryCollection entries)
         {
             return entries.ConvertAll(entry => entry.Message).ToArray();
