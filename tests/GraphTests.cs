@@ -6,6 +6,7 @@ using ZedGraph;
 
 namespace lanlaRex.Tests
 {
+    [Collection("Graph")]
     public class GraphTests
     {
         private static GraphPane Open(Graph graph, string fileName, params string[] lines)

@@ -5,6 +5,8 @@ using System.IO;
 using System.Windows.Forms;
 using lanlaRex.DataManagement;
 using lanlaRex.FileManagement;
+using jarZedGraphLib.Settings;
+using Microsoft.VisualBasic;
 using ZedGraph;
 
 namespace lanlaRex.UIElements
@@ -28,6 +30,13 @@ namespace lanlaRex.UIElements
         {
             get { return _axesAutoScales; }
         }
+        /// <summary>
+        /// Gets the file that holds the saved display settings.
+        /// </summary>
+        private static string DisplaySettingsFileName
+        {
+            get { return Path.Combine(Application.UserAppDataPath, "DisplaySettings.txt"); }
+        }
         #endregion
 
         /// <summary>
@@ -49,6 +58,13 @@ namespace lanlaRex.UIElements
             _zedGraphControl.Dock = DockStyle.Fill;
             _zedGraphControl.ContextMenuBuilder += new ZedGraphControl.ContextMenuBuilderEventHandler(zedGraphControl_ContextMenuBuilder);
             this.Controls.Add(_zedGraphControl);
+
+            // The last scheme saved as the default colours the chart from the start.
+            jarDisplaySettings defaultSettings = Read_DisplaySettings().FindLast(delegate(jarDisplaySettings settings) { return settings.IsDefault; });
+            if (defaultSettings != null)
+            {
+                Apply_DisplaySettings(defaultSettings);
+            }
         }
 
         // -------------------------------------------------------- Methods: Public
@@ -100,6 +116,92 @@ namespace lanlaRex.UIElements
             _zedGraphControl.AxisChange();
             _zedGraphControl.Refresh();
         }
+
+        /// <summary>
+        /// Saves the chart's colours as a named scheme, replacing a saved scheme of the same name.
+        /// </summary>
+        /// <param name="settingName">The name of the scheme.</param>
+        /// <param name="isDefault">Whether the scheme colours the chart at start.</param>
+        public void Save_DisplaySettings(string settingName, bool isDefault)
+        {
+            GraphPane pane = _zedGraphControl.GraphPane;
+            jarDisplaySettings settings = new jarDisplaySettings(settingName);
+            settings.IsDefault = isDefault;
+            settings.Title_FontColor = pane.Title.FontSpec.FontColor;
+            settings.XAxisLabel_FontColor = pane.XAxis.Title.FontSpec.FontColor;
+            settings.YAxisLabel_FontColor = pane.YAxis.Title.FontSpec.FontColor;
+            settings.GraphPane_FillColor = pane.Fill.Color;
+            settings.GraphPaneChart_FillColor = pane.Chart.Fill.Color;
+            settings.XAxis_MajorGridLine_Color = pane.XAxis.MajorGrid.Color;
+            settings.XAxis_MinorGridLine_Color = pane.XAxis.MinorGrid.Color;
+            settings.YAxis_MajorGridLine_Color = pane.YAxis.MajorGrid.Color;
+            settings.YAxis_MinorGridLine_Color = pane.YAxis.MinorGrid.Color;
+            settings.Legend_FillColor = pane.Legend.Fill.Color;
+            settings.Legend_FontColor = pane.Legend.FontSpec.FontColor;
+            settings.Curve_Color = pane.CurveList.Count > 0 ? pane.CurveList[0].Color : HelperFunctions.Get_CurveColorByIndex(0);
+
+            List<jarDisplaySettings> schemes = Read_DisplaySettings();
+            schemes.RemoveAll(delegate(jarDisplaySettings scheme) { return scheme.SettingName == settingName; });
+            schemes.Add(settings);
+            using (StreamWriter sw = new StreamWriter(DisplaySettingsFileName))
+            {
+                foreach (jarDisplaySettings scheme in schemes)
+                {
+                    sw.WriteLine(scheme.ToString());
+                }
+            }
+        }
+
+        /// <summary>
+        /// Gets the names of the saved display settings.
+        /// </summary>
+        /// <returns>The names of the saved schemes, in the order of the settings file.</returns>
+        public string[] Get_DisplaySettingNames()
+        {
+            return Read_DisplaySettings().ConvertAll(delegate(jarDisplaySettings settings) { return settings.SettingName; }).ToArray();
+        }
+
+        /// <summary>
+        /// Colours the chart with the saved scheme of the specified name.
+        /// </summary>
+        /// <param name="settingName">The name of the scheme.</param>
+        public void Apply_DisplaySettings(string settingName)
+        {
+            jarDisplaySettings settings = Read_DisplaySettings().Find(delegate(jarDisplaySettings scheme) { return scheme.SettingName == settingName; });
+            if (settings != null)
+            {
+                Apply_DisplaySettings(settings);
+            }
+        }
+        #endregion
+
+        // -------------------------------------------------------- Methods: Private
+        #region Methods: Private
+        private static List<jarDisplaySettings> Read_DisplaySettings()
+        {
+            return jarDisplaySettings.ToDisplaySettings(jarTagList.ToTagList(DisplaySettingsFileName));
+        }
+
+        private void Apply_DisplaySettings(jarDisplaySettings settings)
+        {
+            GraphPane pane = _zedGraphControl.GraphPane;
+            pane.Title.FontSpec.FontColor = settings.Title_FontColor;
+            pane.XAxis.Title.FontSpec.FontColor = settings.XAxisLabel_FontColor;
+            pane.YAxis.Title.FontSpec.FontColor = settings.YAxisLabel_FontColor;
+            pane.Fill.Color = settings.GraphPane_FillColor;
+            pane.Chart.Fill.Color = settings.GraphPaneChart_FillColor;
+            pane.XAxis.MajorGrid.Color = settings.XAxis_MajorGridLine_Color;
+            pane.XAxis.MinorGrid.Color = settings.XAxis_MinorGridLine_Color;
+            pane.YAxis.MajorGrid.Color = settings.YAxis_MajorGridLine_Color;
+            pane.YAxis.MinorGrid.Color = settings.YAxis_MinorGridLine_Color;
+            pane.Legend.Fill.Color = settings.Legend_FillColor;
+            pane.Legend.FontSpec.FontColor = settings.Legend_FontColor;
+            if (pane.CurveList.Count > 0)
+            {
+                pane.CurveList[0].Color = settings.Curve_Color;
+            }
+            _zedGraphControl.Refresh();
+        }
         #endregion
 
         // -------------------------------------------------------- Event handling
@@ -110,6 +212,14 @@ namespace lanlaRex.UIElements
         private void zedGraphControl_ContextMenuBuilder(ZedGraphControl sender, ContextMenuStrip menuStrip, Point mousePt, ZedGraphControl.ContextMenuObjectState objState)
         {
             menuStrip.Items.Add("Open Data File...", null, new EventHandler(menuItem_OpenDataFile_Click));
+            menuStrip.Items.Add("Display Properties...", null, new EventHandler(menuItem_DisplayProperties_Click));
+            menuStrip.Items.Add("Save Display Settings...", null, new EventHandler(menuItem_SaveDisplaySettings_Click));
+            ToolStripMenuItem displaySettings = new ToolStripMenuItem("Display Settings");
+            foreach (string settingName in Get_DisplaySettingNames())
+            {
+                displaySettings.DropDownItems.Add(settingName, null, new EventHandler(menuItem_DisplaySettings_Click));
+            }
+            menuStrip.Items.Add(displaySettings);
         }
 
         private void menuItem_OpenDataFile_Click(object sender, EventArgs e)
@@ -121,6 +231,32 @@ namespace lanlaRex.UIElements
                     Open_DataFile(dialog.FileName);
                 }
             }
+        }
+
+        private void menuItem_DisplayProperties_Click(object sender, EventArgs e)
+        {
+            using (Form_DisplayProperties dialog = new Form_DisplayProperties(ref _zedGraphControl))
+            {
+                dialog.ShowDialog(this);
+            }
+        }
+
+        private void menuItem_SaveDisplaySettings_Click(object sender, EventArgs e)
+        {
+            string settingName = Interaction.InputBox("Display Setting name:", "Save Display Settings", "", -1, -1);
+            if (settingName.Trim().Length == 0)
+            {
+                MessageBox.Show(GLOBALS_ERR.MSGBOX_DISPLAYNAME_ERROR);
+                return;
+            }
+
+            bool isDefault = MessageBox.Show("Use these display settings at start?", "Save Display Settings", MessageBoxButtons.YesNo) == DialogResult.Yes;
+            Save_DisplaySettings(settingName, isDefault);
+        }
+
+        private void menuItem_DisplaySettings_Click(object sender, EventArgs e)
+        {
+            Apply_DisplaySettings(((ToolStripItem)sender).Text);
         }
         #endregion
     }
