@@ -93,15 +93,16 @@ namespace lanlaRex.UIElements
 
             for (int i = 1; i < dataFile.ColumnCount; i++)
             {
+                iJarColumn column = dataFile.Get_Column(i);
                 object[] axisX = dataFile.Get_Column(0).ToArray(typeof(double));
-                object[] axisY = dataFile.Get_Column(i).ToArray(typeof(double));
+                object[] axisY = column.ToArray(typeof(double));
                 List<iJarPoint> points = new List<iJarPoint>();
                 for (int j = 0; j < axisX.Length && j < axisY.Length; j++)
                 {
                     points.Add(new jarPoint((double)axisX[j], (double)axisY[j]));
                 }
 
-                jarCurve curve = new jarCurve(dataFile.Get_Column(i).Get_ColumnName(), points);
+                jarCurve curve = new jarCurve(column.Get_ColumnName(), points);
                 pane.AddCurve(curve.CurveName, curve.AxisX, curve.AxisY, HelperFunctions.Get_CurveColorByIndex(i - 1), HelperFunctions.Get_CurveSymbolByIndex(i - 1));
             }
 
