@@ -98,6 +98,18 @@ namespace lanlaRex.Tests
             Assert.False(jarEventLog.Exists());
         }
 
+        [Fact]
+        public void StaticWrites_MoveTheProductSourceFromAnotherLogUnderTheCompanyLog()
+        {
+            jarEventLog log = new jarEventLog();
+            EventLog.CreateEventSource(log.Source, "Application");
+
+            jarEventLog.WriteEntry("any source", "from another log");
+
+            Assert.Equal(log.Log, jarEventLog.LogNameFromSourceName());
+            Assert.Equal(new string[] { "from another log" }, Messages(log.Get_Entries()));
+        }
+
         private static string[] Messages(jarEventEntryCollection entries)
         {
             return entries.ConvertAll(entry => entry.Message).ToArray();

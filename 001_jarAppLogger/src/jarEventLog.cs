@@ -32,10 +32,8 @@ namespace jarAppLogger
         [MonitoringDescription("LogMonitoring")]
         public new bool EnableRaisingEvents
         {
-            // This property reads and writes the flag of the base instance, unlike the other
-            // properties, which go to the inner log.
-            get { return base.EnableRaisingEvents; }
-            set { base.EnableRaisingEvents = value; }
+            get { return _eventLog.EnableRaisingEvents; }
+            set { _eventLog.EnableRaisingEvents = value; }
         }
 
         [Browsable(false)]
@@ -265,14 +263,20 @@ namespace jarAppLogger
             _eventLog.Clear();
             // For a clear, the sender is this object and the args are empty, because no single
             // entry was removed.
-            if (EntryRemovedHandler != null)
-                EntryRemovedHandler(this, new System.Diagnostics.EntryWrittenEventArgs());
+            EntryRemovedHandler?.Invoke(this, new System.Diagnostics.EntryWrittenEventArgs());
         }
 
         public new void Close()
         {
             // Closes the inner log's handle. The base instance is not closed here.
             _eventLog.Close();
+        }
+
+        protected override void Dispose(bool disposing)
+        {
+            // Disposing releases the inner log's handles too.
+            if (disposing) _eventLog.Dispose();
+            base.Dispose(disposing);
         }
         /// <summary>
         /// Write an EventLog entry in the context of the current application (source). The application (source) is also automatically registered if necessary.
@@ -287,8 +291,7 @@ namespace jarAppLogger
             // written, not this object. The event args are a fresh, empty EntryWrittenEventArgs,
             // so their Entry stays null. The same pattern is repeated after every instance write
             // below.
-            if (EntryWrittenHandler != null)
-                EntryWrittenHandler(_eventLog.Entries[_eventLog.Entries.Count - 1], new System.Diagnostics.EntryWrittenEventArgs());
+            EntryWrittenHandler?.Invoke(_eventLog.Entries[_eventLog.Entries.Count - 1], new System.Diagnostics.EntryWrittenEventArgs());
         }
         /// <summary>
         /// Write an EventLog entry in the context of the current application (source). The application (source) is also automatically registered if necessary.
@@ -297,8 +300,7 @@ namespace jarAppLogger
         public void WriteEntry(string message)
         {
             _eventLog.WriteEntry(message);
-            if (EntryWrittenHandler != null)
-                EntryWrittenHandler(_eventLog.Entries[_eventLog.Entries.Count - 1], new System.Diagnostics.EntryWrittenEventArgs());
+            EntryWrittenHandler?.Invoke(_eventLog.Entries[_eventLog.Entries.Count - 1], new System.Diagnostics.EntryWrittenEventArgs());
         }
 
         /// <summary>
@@ -309,8 +311,7 @@ namespace jarAppLogger
         public void WriteEntry(string message, EventLogEntryType type)
         {
             _eventLog.WriteEntry(message, type);
-            if (EntryWrittenHandler != null)
-                EntryWrittenHandler(_eventLog.Entries[_eventLog.Entries.Count - 1], new System.Diagnostics.EntryWrittenEventArgs());
+            EntryWrittenHandler?.Invoke(_eventLog.Entries[_eventLog.Entries.Count - 1], new System.Diagnostics.EntryWrittenEventArgs());
         }
 
         /// <summary>
@@ -322,8 +323,7 @@ namespace jarAppLogger
         public void WriteEntry(string message, EventLogEntryType type, int eventID)
         {
             _eventLog.WriteEntry(message, type, eventID);
-            if (EntryWrittenHandler != null)
-                EntryWrittenHandler(_eventLog.Entries[_eventLog.Entries.Count - 1], new System.Diagnostics.EntryWrittenEventArgs());
+            EntryWrittenHandler?.Invoke(_eventLog.Entries[_eventLog.Entries.Count - 1], new System.Diagnostics.EntryWrittenEventArgs());
         }
 
         /// <summary>
@@ -336,8 +336,7 @@ namespace jarAppLogger
         public void WriteEntry(string message, EventLogEntryType type, int eventID, short category)
         {
             _eventLog.WriteEntry(message, type, eventID, category);
-            if (EntryWrittenHandler != null)
-                EntryWrittenHandler(_eventLog.Entries[_eventLog.Entries.Count - 1], new System.Diagnostics.EntryWrittenEventArgs());
+            EntryWrittenHandler?.Invoke(_eventLog.Entries[_eventLog.Entries.Count - 1], new System.Diagnostics.EntryWrittenEventArgs());
         }
 
         /// <summary>
@@ -351,8 +350,7 @@ namespace jarAppLogger
         public void WriteEntry(string message, EventLogEntryType type, int eventID, short category, byte[] rawData)
         {
             _eventLog.WriteEntry(message, type, eventID, category, rawData);
-            if (EntryWrittenHandler != null)
-                EntryWrittenHandler(_eventLog.Entries[_eventLog.Entries.Count - 1], new System.Diagnostics.EntryWrittenEventArgs());
+            EntryWrittenHandler?.Invoke(_eventLog.Entries[_eventLog.Entries.Count - 1], new System.Diagnostics.EntryWrittenEventArgs());
         }
 
         /// <summary>
@@ -366,8 +364,7 @@ namespace jarAppLogger
             // The inserted values are passed through unchanged. The EventInstance supplies the id,
             // category and entry type.
             _eventLog.WriteEvent(instance, values);
-            if (EntryWrittenHandler != null)
-                EntryWrittenHandler(_eventLog.Entries[_eventLog.Entries.Count - 1], new System.Diagnostics.EntryWrittenEventArgs());
+            EntryWrittenHandler?.Invoke(_eventLog.Entries[_eventLog.Entries.Count - 1], new System.Diagnostics.EntryWrittenEventArgs());
         }
 
         /// <summary>
@@ -379,8 +376,7 @@ namespace jarAppLogger
         public void WriteEvent(EventInstance instance, byte[] data, params object[] values)
         {
             _eventLog.WriteEvent(instance, data, values);
-            if (EntryWrittenHandler != null)
-                EntryWrittenHandler(_eventLog.Entries[_eventLog.Entries.Count - 1], new System.Diagnostics.EntryWrittenEventArgs());
+            EntryWrittenHandler?.Invoke(_eventLog.Entries[_eventLog.Entries.Count - 1], new System.Diagnostics.EntryWrittenEventArgs());
         }
 
         [ComVisible(false)]
@@ -472,11 +468,13 @@ namespace jarAppLogger
             // WriteEntry and WriteEvent below.
             source = Application.ProductName;
 
-            // Only the company log is checked. The source is registered, under that log, only when
-            // the log itself is missing. Creating a source needs rights to write the event log
-            // registration, so this can throw for an ordinary user.
-            if (!EventLog.Exists(company))
+            // The source is registered under the company log unless it is already there. A source
+            // registered in another log is moved, so the entry still goes to the company log.
+            // Creating a source needs rights to write the event log registration, so this can throw
+            // for an ordinary user.
+            if (EventLog.LogNameFromSourceName(source, ".") != company)
             {
+                if (EventLog.SourceExists(source)) EventLog.DeleteEventSource(source);
                 EventLog.CreateEventSource(new EventSourceCreationData(source, company));
             }
 
@@ -495,8 +493,9 @@ namespace jarAppLogger
             string company = Application.CompanyName;
             source = Application.ProductName;
 
-            if (!EventLog.Exists(company))
+            if (EventLog.LogNameFromSourceName(source, ".") != company)
             {
+                if (EventLog.SourceExists(source)) EventLog.DeleteEventSource(source);
                 EventLog.CreateEventSource(new EventSourceCreationData(source, company));
             }
 
@@ -514,8 +513,9 @@ namespace jarAppLogger
             string company = Application.CompanyName;
             source = Application.ProductName;
 
-            if (!EventLog.Exists(company))
+            if (EventLog.LogNameFromSourceName(source, ".") != company)
             {
+                if (EventLog.SourceExists(source)) EventLog.DeleteEventSource(source);
                 EventLog.CreateEventSource(new EventSourceCreationData(source, company));
             }
 
@@ -534,8 +534,9 @@ namespace jarAppLogger
             string company = Application.CompanyName;
             source = Application.ProductName;
 
-            if (!EventLog.Exists(company))
+            if (EventLog.LogNameFromSourceName(source, ".") != company)
             {
+                if (EventLog.SourceExists(source)) EventLog.DeleteEventSource(source);
                 EventLog.CreateEventSource(new EventSourceCreationData(source, company));
             }
 
@@ -555,8 +556,9 @@ namespace jarAppLogger
             string company = Application.CompanyName;
             source = Application.ProductName;
 
-            if (!EventLog.Exists(company))
+            if (EventLog.LogNameFromSourceName(source, ".") != company)
             {
+                if (EventLog.SourceExists(source)) EventLog.DeleteEventSource(source);
                 EventLog.CreateEventSource(new EventSourceCreationData(source, company));
             }
 
@@ -576,8 +578,9 @@ namespace jarAppLogger
             string company = Application.CompanyName;
             source = Application.ProductName;
 
-            if (!EventLog.Exists(company))
+            if (EventLog.LogNameFromSourceName(source, ".") != company)
             {
+                if (EventLog.SourceExists(source)) EventLog.DeleteEventSource(source);
                 EventLog.CreateEventSource(new EventSourceCreationData(source, company));
             }
 
@@ -595,10 +598,11 @@ namespace jarAppLogger
             string company = Application.CompanyName;
             source = Application.ProductName;
 
-            if (!EventLog.Exists(company))
+            if (EventLog.LogNameFromSourceName(source, ".") != company)
             {
-                // As with WriteEntry, the source is registered only when the company log does not
-                // exist yet.
+                if (EventLog.SourceExists(source)) EventLog.DeleteEventSource(source);
+                // As with WriteEntry, the source is registered under the company log unless it is
+                // already there.
                 EventLog.CreateEventSource(new EventSourceCreationData(source, company));
             }
 
@@ -616,8 +620,9 @@ namespace jarAppLogger
             string company = Application.CompanyName;
             source = Application.ProductName;
 
-            if (!EventLog.Exists(company))
+            if (EventLog.LogNameFromSourceName(source, ".") != company)
             {
+                if (EventLog.SourceExists(source)) EventLog.DeleteEventSource(source);
                 EventLog.CreateEventSource(new EventSourceCreationData(source, company));
             }
 
