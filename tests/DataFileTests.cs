@@ -39,6 +39,21 @@ namespace lanlaRex.Tests
             Assert.Equal(new object[] { 10.0, 20.0 }, dataFile.Get_Column(1).ToArray(typeof(double)));
         }
 
+        private class BottomCellsDataSet : jarDataSet
+        {
+            public BottomCellsDataSet()
+            {
+                _root = new cellSet("1");
+                _root.Create_BottomCells(new object[] { "2", "3" });
+            }
+        }
+
+        [Fact]
+        public void Create_BottomCells_AppendsEachValueAtTheColumnsEnd()
+        {
+            Assert.Equal(new object[] { 1.0, 2.0, 3.0 }, new BottomCellsDataSet().Get_Column(0).ToArray(typeof(double)));
+        }
+
         [Fact]
         public void WithoutADataTag_TheDataSetIsEmpty()
         {

@@ -550,9 +550,8 @@ namespace lanlaRex.DataManagement
                 }
                 cellSet newCell = new cellSet(value);
                 cellSet rt = this;
-                // Unlike the other Create methods, this one does not walk to the end of the
-                // column. The new cell goes directly below this cell and replaces any bottom link
-                // it had.
+                // Adds below the bottom-most cell of this column.
+                for (; rt._bottomCell != null; rt = rt._bottomCell) ;
                 rt._bottomCell = newCell; newCell._topCell = rt;
 
                 // Links the new cell sideways to the cells below its left and right neighbours, so

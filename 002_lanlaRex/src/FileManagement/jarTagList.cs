@@ -60,7 +60,7 @@ namespace lanlaRex.FileManagement
         // gets or sets the tag in the list with a specified name
         public string this[string name]
         {
-            get { return _tags.Find(delegate(iJarTag tag) { return tag.Name == name; }).Value; }
+            get { return _tags.Find(delegate(iJarTag tag) { return tag.Name == name; })?.Value; }
             set { _tags.Find(delegate(iJarTag tag) { return tag.Name == name; }).Set_Value(value); }
         }
 
